@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
-using Constants;
-using Variables;
+using static Constants;
+using static Variables;
 
 /// <summary>
 /// Collision handler for a projectile that acts like the player: each tagged prop hit plays a

@@ -6,5 +6,6 @@ public class UnityAdsExample : MonoBehaviour
 	{
 		// Ads are set up when this object starts, before any ad can be requested.
 		UnityAdsHelper.Initialize();
+		UnityAdsEventListener.SetListeners();
 	}
 }

@@ -26,6 +26,9 @@ public class fadeOutText : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+		if (fadeOut) {
+			FadeOut ();
+		}
 		GetComponent<Renderer> ().material.color = color;
 	
 	}

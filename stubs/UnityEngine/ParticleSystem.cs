@@ -1,0 +1,18 @@
+// Stand-in for Unity's ParticleSystem: nothing is drawn; it knows whether it plays.
+namespace UnityEngine
+{
+    public class ParticleSystem : Component
+    {
+        public bool isPlaying { get; private set; }
+
+        public void Play()
+        {
+            isPlaying = true;
+        }
+
+        public void Stop()
+        {
+            isPlaying = false;
+        }
+    }
+}

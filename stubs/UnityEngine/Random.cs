@@ -1,0 +1,14 @@
+// Stand-in for Unity's Random.
+namespace UnityEngine
+{
+    public static class Random
+    {
+        static readonly System.Random generator = new System.Random();
+
+        /// <summary>A whole number from min up to, but not including, max.</summary>
+        public static int Range(int min, int max)
+        {
+            return generator.Next(min, max);
+        }
+    }
+}
