@@ -7,6 +7,7 @@ public class WreckTests
     [Fact]
     public void MovingCarIsWreckedLaunchedAndBackInService()
     {
+        UserPrefs.currentQuest = 0;
         GameplayScene scene = new GameplayScene();
         GameObject car = scene.Target("MovingCar", "MovingCar");
         scene.player.GetComponent<PlayerController>().y = 1f;
@@ -60,6 +61,7 @@ public class WreckTests
     [Fact]
     public void TrainIsWreckedThenBackOnItsRoute()
     {
+        UserPrefs.currentQuest = 0;
         GameplayScene scene = new GameplayScene();
         GameObject train = scene.Hit("Train");
         TrainController controller = train.GetComponent<TrainController>();

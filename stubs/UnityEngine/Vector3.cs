@@ -19,11 +19,6 @@ namespace UnityEngine
             get { return new Vector3(0f, 0f, 0f); }
         }
 
-        public static Vector3 up
-        {
-            get { return new Vector3(0f, 1f, 0f); }
-        }
-
         public float magnitude
         {
             get { return (float)System.Math.Sqrt(x * x + y * y + z * z); }
