@@ -266,9 +266,6 @@ public class BehaveAsPlayer : MonoBehaviour
 #region FUEL MACHINE
         else if (collide.gameObject.CompareTag("Fuel_Machine"))
         {
-            // LevelCompleteCheckUp runs twice in this branch, once here and once at the end, so
-            // the fuel machine's reward is counted twice toward completion.
-            SingletonForScripts<Refrences>.Instance.LevelCompleteCheckUp(Rewards.fuel_machine);
             AddRigidbody(collide);
             SingletonForScripts<QuestSystem>.Instance.CheckQuest("GasStation");
             SingletonForScripts<Refrences>.Instance.DestroyObjectTextAndAnimation("燃油泵破坏了");
@@ -303,6 +300,7 @@ public class BehaveAsPlayer : MonoBehaviour
                 SingletonForScripts<Refrences>.Instance.DestroyObjectTextAndAnimation("儿童游乐区，为什么？");
                 SingletonForScripts<QuestSystem>.Instance.CheckQuest("RotatingSwing");
                 SingeltonBase<EventHandler>.Instance.XpBarReward(Rewards.jhoola);
+                collide.gameObject.tag = "Untagged";
                 Destroy(collide.gameObject, 60f);
                 StartCoroutine(SingletonForScripts<Refrences>.Instance.RepositioningOfObjects(position, rotation,
                     SingletonForScripts<Refrences>.Instance.RotatingSwing, GameObjectType.nonMoveableObjects));
@@ -312,6 +310,7 @@ public class BehaveAsPlayer : MonoBehaviour
 			{
                 SingletonForScripts<Refrences>.Instance.DestroyObjectTextAndAnimation("不 ！ 这是为孩子们准备的！");
                 SingeltonBase<EventHandler>.Instance.XpBarReward(Rewards.jhoola);
+                collide.gameObject.tag = "Untagged";
                 Destroy(collide.gameObject, 60f);
                 StartCoroutine(SingletonForScripts<Refrences>.Instance.RepositioningOfObjects(position, rotation,
                     SingletonForScripts<Refrences>.Instance.KidsSwing, GameObjectType.nonMoveableObjects));

@@ -45,9 +45,11 @@ public class UnityAdsEventListener : MonoBehaviour
 			UserPrefs.playerTextures[Variables.selectedTextureIndex] = true;
 			UserPrefs.Save();
 
-			// This step expects the selection menu to be present.
-			GameObject.FindWithTag ("PlayerSelectionMenu").GetComponent<PlayerChoiceHandler>().UpdateTextureButtons ();
-			GameObject.FindWithTag ("PlayerSelectionMenu").GetComponent<PlayerChoiceHandler>().AssignTextureAfterRewardedAd();
+			// Only an open selection menu has buttons and a model to refresh.
+			if (GameObject.FindWithTag ("PlayerSelectionMenu")) {
+				GameObject.FindWithTag ("PlayerSelectionMenu").GetComponent<PlayerChoiceHandler>().UpdateTextureButtons ();
+				GameObject.FindWithTag ("PlayerSelectionMenu").GetComponent<PlayerChoiceHandler>().AssignTextureAfterRewardedAd();
+			}
 
 		} else if (Variables.isGiftBtnSource) {
 			SingeltonBase<EventHandler> .Instance.ApplyGift ();

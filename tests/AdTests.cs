@@ -54,6 +54,13 @@ public class AdTests
         Report(UnityAdsHelper.AdResult.Finished);
         Assert.Equal(2 * award, PlayerPrefs.GetInt("coins", 0));
 
+        Variables.selectedTextureIndex = 4;
+        UserPrefs.playerTextures[4] = false;
+        Variables.isTextureUnlockBtnSource = true;
+        Report(UnityAdsHelper.AdResult.Finished);
+        Assert.Equal(1, PlayerPrefs.GetInt("playerTexture4", 0));
+        Assert.False(Variables.isTextureUnlockBtnSource);
+
         PlayerChoiceHandler menu = new GameObject("PlayerSelection") { tag = "PlayerSelectionMenu" }.AddComponent<PlayerChoiceHandler>();
         menu.tempIndex = 2;
         menu.playerTextures = UserPrefs.playerTextures.Select(_ => new Texture2D(64, 64)).ToArray();

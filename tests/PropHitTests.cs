@@ -36,11 +36,15 @@ public class PropHitTests
         int xp = Xp(scene);
         scene.Strike(container);
         Assert.Equal(xp + Constants.Rewards.container, Xp(scene));
+        GameObject swing = scene.Hit("Props:RotaingJhoola");
+        xp = Xp(scene);
+        scene.Strike(swing);
+        Assert.Equal(xp, Xp(scene));
 
         scene.projectile.transform.localPosition = Vector3.zero;
         Host.Frame(Constants.destroyTime);
         Assert.Equal(scene.projectile.GetComponent<BehaveAsPlayer>().position, scene.projectile.transform.localPosition);
-        Assert.Equal(new[] { "TrafficPole(Clone)", "SimplePole(Clone)" }, Host.Objects.Where(o => o.name.EndsWith("(Clone)")).Select(o => o.name));
+        Assert.Equal(new[] { "TrafficPole(Clone)", "SimplePole(Clone)", "RotatingSwing(Clone)" }, Host.Objects.Where(o => o.name.EndsWith("(Clone)")).Select(o => o.name));
         Assert.Equal(stood, Host.Objects.First(o => o.name == "TrafficPole(Clone)").transform.position);
     }
 
@@ -49,9 +53,10 @@ public class PropHitTests
     {
         Variables.selectedLevel = 1;
         GameplayScene scene = new GameplayScene();
+        scene.Hit("Fuel_Machine");
         scene.Hit("HumanAI");
-        Assert.Equal("还需" + (300 - Constants.Rewards.humans) + "分", scene.target.text);
-        SingletonForScripts<Refrences>.Instance.LevelCompleteCheckUp(299 - 2 * Constants.Rewards.humans);
+        Assert.Equal("还需" + (300 - Constants.Rewards.fuel_machine - Constants.Rewards.humans) + "分", scene.target.text);
+        SingletonForScripts<Refrences>.Instance.LevelCompleteCheckUp(299 - Constants.Rewards.fuel_machine - 2 * Constants.Rewards.humans);
         scene.Hit("HumanAI");
         Assert.Equal(GameManager.GameState.GAMEPLAY, GameManager.Instance.currentState);
         scene.Hit("HumanAI");
