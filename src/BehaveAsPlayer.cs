@@ -279,7 +279,7 @@ public class BehaveAsPlayer : MonoBehaviour
             tempRigidbody.AddForce(transform.forward * 0.01f, ForceMode.Impulse);
             // The wreck is removed after 60 seconds; the respawn coroutine places a fresh prefab
             // separately.
-            Destroy(collide.gameObject, 60f);
+            Destroy(collide.gameObject, destroyTime);
 
             StartCoroutine(
                SingletonForScripts<Refrences>.Instance.RepositioningOfObjects(position, rotation, SingletonForScripts<Refrences>.Instance.FuelMachines,
@@ -301,7 +301,7 @@ public class BehaveAsPlayer : MonoBehaviour
                 SingletonForScripts<QuestSystem>.Instance.CheckQuest("RotatingSwing");
                 SingeltonBase<EventHandler>.Instance.XpBarReward(Rewards.jhoola);
                 collide.gameObject.tag = "Untagged";
-                Destroy(collide.gameObject, 60f);
+                Destroy(collide.gameObject, destroyTime);
                 StartCoroutine(SingletonForScripts<Refrences>.Instance.RepositioningOfObjects(position, rotation,
                     SingletonForScripts<Refrences>.Instance.RotatingSwing, GameObjectType.nonMoveableObjects));
 
@@ -311,7 +311,7 @@ public class BehaveAsPlayer : MonoBehaviour
                 SingletonForScripts<Refrences>.Instance.DestroyObjectTextAndAnimation("不 ！ 这是为孩子们准备的！");
                 SingeltonBase<EventHandler>.Instance.XpBarReward(Rewards.jhoola);
                 collide.gameObject.tag = "Untagged";
-                Destroy(collide.gameObject, 60f);
+                Destroy(collide.gameObject, destroyTime);
                 StartCoroutine(SingletonForScripts<Refrences>.Instance.RepositioningOfObjects(position, rotation,
                     SingletonForScripts<Refrences>.Instance.KidsSwing, GameObjectType.nonMoveableObjects));
 
@@ -380,7 +380,7 @@ public class BehaveAsPlayer : MonoBehaviour
             collide.gameObject.tag = "Untagged";
             SingletonForScripts<QuestSystem>.Instance.CheckQuest("Car");
             SingeltonBase<EventHandler>.Instance.XpBarReward(Rewards.staticVehicle);
-            Destroy(collide.gameObject, 60f);
+            Destroy(collide.gameObject, destroyTime);
             StartCoroutine(SingletonForScripts<Refrences>.Instance.CancalConstantForce(collide));
 
             StartCoroutine(
@@ -405,7 +405,7 @@ public class BehaveAsPlayer : MonoBehaviour
     /// </summary>
     IEnumerator RepositionTrain(Collider collide)
     {
-        yield return new WaitForSeconds(60f);
+        yield return new WaitForSeconds(destroyTime);
         collide.gameObject.tag = "Train";
         collide.transform.rotation = Quaternion.identity;
         var trainController = collide.gameObject.GetComponent<TrainController>();

@@ -93,7 +93,7 @@ public class GoatFaceTrigger : MonoBehaviour
         
         SingletonForScripts<QuestSystem>.Instance.CheckQuest("Car");
         SingeltonBase<EventHandler>.Instance.XpBarReward(Constants.Rewards.staticVehicle);
-        Destroy(collide.gameObject, 60f);
+        Destroy(collide.gameObject, Constants.destroyTime);
         StartCoroutine(SingletonForScripts<Refrences>.Instance.CancalConstantForce(collide));
 
         StartCoroutine(
@@ -127,7 +127,7 @@ public class GoatFaceTrigger : MonoBehaviour
     {
         // Waits out the wreck, then returns the train to its route start; the object must not be
         // destroyed meanwhile.
-        yield return new WaitForSeconds(60f);
+        yield return new WaitForSeconds(Constants.destroyTime);
         collide.gameObject.tag = "Train";
         collide.transform.rotation = Quaternion.identity;
         var trainController = collide.gameObject.GetComponent<TrainController>();
