@@ -38,7 +38,7 @@ public class CarWaterGroundSwitch : MonoBehaviour {
 				p2.Stop();
 				toggle = false;
 				counter = 0;
-				waterPlane.center = new Vector3(0f,0f,0f);
+				waterPlane.center = Vector3.zero;
 			}
 		}
     }
