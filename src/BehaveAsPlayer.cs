@@ -270,7 +270,7 @@ public class BehaveAsPlayer : MonoBehaviour
             SingletonForScripts<QuestSystem>.Instance.CheckQuest("GasStation");
             SingletonForScripts<Refrences>.Instance.DestroyObjectTextAndAnimation("燃油泵破坏了");
             SingeltonBase<EventHandler>.Instance.XpBarReward(Rewards.fuel_machine);
-            (collide.gameObject.GetComponent<MeshRenderer>()).material.color = Color.black;
+            collide.gameObject.GetComponent<MeshRenderer>().material.color = Color.black;
             Object.Instantiate(SingletonForScripts<Refrences>.Instance.simple_Explosion, collide.gameObject.transform.position, Quaternion.identity);
             collide.gameObject.tag = "Untagged";
             // AddRigidbody already pushed with 20; this extra 0.01 impulse adds almost nothing.
@@ -345,7 +345,7 @@ public class BehaveAsPlayer : MonoBehaviour
             SingletonForScripts<Refrences>.Instance.DestroyObjectTextAndAnimation("燃烧的汽车");
             SingletonForScripts<QuestSystem>.Instance.CheckQuest("Car");
             SingeltonBase<EventHandler>.Instance.XpBarReward(Rewards.movingVehicle);
-            (collide.gameObject.GetComponent<MeshRenderer>()).material.color = Color.black;
+            collide.gameObject.GetComponent<MeshRenderer>().material.color = Color.black;
             // Marking dead before disabling the controller lets other code that reads isDead see
             // the car as wrecked.
             collide.gameObject.GetComponent<CarControllerCartoon>().isDead = true;

@@ -56,7 +56,7 @@ public class GoatFaceTrigger : MonoBehaviour
         playerAnimator.SetTrigger("CarRollUp");
         SingletonForScripts<QuestSystem>.Instance.CheckQuest("Car");
         SingeltonBase<EventHandler>.Instance.XpBarReward(Constants.Rewards.movingVehicle);
-        (collide.gameObject.GetComponent<MeshRenderer>()).material.color = Color.black;
+        collide.gameObject.GetComponent<MeshRenderer>().material.color = Color.black;
         collide.gameObject.GetComponent<CarControllerCartoon>().isDead = true;
         collide.gameObject.GetComponent<CarControllerCartoon>().enabled = false;
         collide.gameObject.GetComponent<ConstantForce>().force = transform.forward * Random.Range(60, 100) + transform.up * Random.Range(160, 220);

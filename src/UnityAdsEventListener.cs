@@ -38,7 +38,7 @@ public class UnityAdsEventListener : MonoBehaviour
 			// When the selection menu is open, its pending index replaces the stored selected
 			// texture.
 			if(GameObject.FindWithTag ("PlayerSelectionMenu"))
-				Variables.selectedTextureIndex = (GameObject.FindWithTag ("PlayerSelectionMenu")).GetComponent<PlayerChoiceHandler>().tempIndex;
+				Variables.selectedTextureIndex = GameObject.FindWithTag ("PlayerSelectionMenu").GetComponent<PlayerChoiceHandler>().tempIndex;
 
 			// The unlock is saved before the buttons refresh, so it survives even if the menu
 			// update fails.
